@@ -5,7 +5,7 @@ public class Pause : MonoBehaviour {
 
 	public GameObject PauseButton, PausePanel;
 
-	public void start(){
+	public void Start(){
 		OnUnPause ();
 	}
 
