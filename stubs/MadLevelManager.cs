@@ -10,6 +10,6 @@ public static class MadLevel {
 
 public static class MadLevelProfile {
 	public static Dictionary<string, bool> values = new Dictionary<string, bool>();
-	public static void SetLevelBoolean(string level, string property, bool value) { values [level + "/" + property] = value; }
-	public static void SetCompleted(string level, bool completed) { SetLevelBoolean(level, "completed", completed); }
+	public static void SetLevelBoolean(string level, string property, bool value) => values [level + "/" + property] = value;
+	public static void SetCompleted(string level, bool completed) => SetLevelBoolean(level, "completed", completed);
 }

@@ -15,11 +15,11 @@ public class PersistentSingleton<T> : MonoBehaviour where T : Component, new() {
 
 public class GameManager : PersistentSingleton<GameManager> {
 	public int Points;
-	public void AddPoints(int pointsToAdd) { Points += pointsToAdd; }
+	public void AddPoints(int pointsToAdd) => Points += pointsToAdd;
 }
 
 public class LevelManager : MonoBehaviour {
 	public static LevelManager Instance;
-	public LevelManager() { Instance = this; }
-	public void GotoLevel(string levelName) { Application.LoadLevel(levelName); }
+	public LevelManager() => Instance = this;
+	public void GotoLevel(string levelName) => Application.LoadLevel(levelName);
 }

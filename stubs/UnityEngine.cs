@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace UnityEngine;
 
-public struct Vector3 { public float x; }
+public struct Vector3 { public float x, y, z; }
 public struct Quaternion { }
 
 public class Object {
@@ -29,7 +29,8 @@ public class GameObject : Object {
 		Scene.Add(this);
 	}
 
-	public void SetActive(bool value) { activeSelf = value; }
+	public void SetActive(bool value) => activeSelf = value;
+	public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
 	public T AddComponent<T>() where T : Component, new() {
 		T component = new T { gameObject = this };
@@ -41,7 +42,7 @@ public class GameObject : Object {
 public class Component : Object {
 	public GameObject gameObject;
 	public Transform transform => gameObject.transform;
-	public T GetComponent<T>() { return gameObject.components.OfType<T>().FirstOrDefault(); }
+	public T GetComponent<T>() => gameObject.GetComponent<T>();
 }
 
 public class Transform : Component {
@@ -53,7 +54,7 @@ public class Collider2D : Component { }
 public class AudioClip : Object { }
 
 public class AudioSource {
-	public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { System.Console.WriteLine("sound " + clip.name); }
+	public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => System.Console.WriteLine("sound " + clip.name);
 }
 
 public class MonoBehaviour : Component {
@@ -85,7 +86,7 @@ public class MonoBehaviour : Component {
 }
 
 public static class Random {
-	public static int Range(int min, int max) { return System.Random.Shared.Next(min, max); }
+	public static int Range(int min, int max) => System.Random.Shared.Next(min, max);
 }
 
 public static class Time {
@@ -102,5 +103,5 @@ public static class Application {
 		GameObject.Scene.Clear();
 	}
 
-	public static void LoadLevel(string name) { LoadLevel(System.Array.IndexOf(levels, name)); }
+	public static void LoadLevel(string name) => LoadLevel(System.Array.IndexOf(levels, name));
 }

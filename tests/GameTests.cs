@@ -13,13 +13,9 @@ public class GameTests {
 		level = new Level("Level1", "Level2");
 	}
 
-	bool[] Level1() {
-		return System.Array.ConvertAll(new[] { "star_1", "star_2", "star_3", "completed" }, p => MadLevelProfile.values.GetValueOrDefault("Level1/" + p));
-	}
+	bool[] Level1() => System.Array.ConvertAll(new[] { "star_1", "star_2", "star_3", "completed" }, p => MadLevelProfile.values.GetValueOrDefault("Level1/" + p));
 
-	List<GameObject> Clones(string name) {
-		return GameObject.Scene.FindAll(g => g.name == name + "(Clone)");
-	}
+	List<GameObject> Clones(string name) => GameObject.Scene.FindAll(g => g.name == name + "(Clone)");
 
 	[Fact]
 	public void Coin() {
