@@ -9,8 +9,9 @@ public class Level {
 	public Pause pause;
 	public FinishLevel finish;
 
-	public Level(string name, string next) {
-		Application.LoadLevel(name);
+	public Level() {
+		Application.levels = new[] { "Level1", "Level2" };
+		Application.LoadLevel("Level1");
 		new GameObject("LevelManager").AddComponent<LevelManager>();
 		player = new GameObject("Player").AddComponent<Collider2D>();
 		player.gameObject.AddComponent<CharacterBehavior>();
@@ -24,12 +25,11 @@ public class Level {
 		pause.PauseButton = new GameObject("PauseButton");
 		pause.PausePanel = new GameObject("PausePanel");
 		finish = new GameObject("Finish").AddComponent<FinishLevel>();
-		finish.LevelName = next;
+		finish.LevelName = "Level2";
 	}
 
 	static void Main() {
-		Application.levels = new[] { "Level1", "Level2" };
-		Level level = new Level("Level1", "Level2");
+		Level level = new Level();
 		for (int frame = 0; frame < 10; frame++) {
 			MonoBehaviour.Step(1f);
 			level.coin.OnTriggerEnter2D(level.player);

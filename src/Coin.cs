@@ -4,8 +4,12 @@ public class Coin : MonoBehaviour, IPlayerRespawnListener {
 
 	public GameObject Effect;
 	public AudioClip CoinSound;
-	private int collectedCoins = 0;
+	private static int collectedCoins = 0;
     public int PointsToAdd = 10;
+
+	void Start () {
+		collectedCoins = 0;
+	}
 	
 	/// <summary>
 	/// When the coin hits the player, add points and disable it.

@@ -54,7 +54,7 @@ public class Collider2D : Component { }
 public class AudioClip : Object { }
 
 public class AudioSource {
-	public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => System.Console.WriteLine("sound " + clip.name);
+	public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
 }
 
 public class MonoBehaviour : Component {

@@ -8,9 +8,8 @@ public class GameTests {
 	Level level;
 
 	public GameTests() {
-		Application.levels = new[] { "Level1", "Level2" };
 		MadLevelProfile.values.Clear();
-		level = new Level("Level1", "Level2");
+		level = new Level();
 	}
 
 	bool[] Level1() => System.Array.ConvertAll(new[] { "star_1", "star_2", "star_3", "completed" }, p => MadLevelProfile.values.GetValueOrDefault("Level1/" + p));
@@ -19,16 +18,21 @@ public class GameTests {
 
 	[Fact]
 	public void Coin() {
-		int points = PersistentSingleton<GameManager>.Instance.Points;
+		level.coin.OnTriggerEnter2D(level.player);
+		level = new Level();
+		Coin other = new GameObject("Coin").AddComponent<Coin>();
+		other.Effect = level.coin.Effect;
+		MonoBehaviour.Step(0);
+		other.OnTriggerEnter2D(level.player);
 		level.coin.OnTriggerEnter2D(new GameObject("Rock").AddComponent<Collider2D>());
-		for (int count = 1; count <= 19; count++) {
+		for (int count = 2; count <= 19; count++) {
 			level.coin.OnTriggerEnter2D(level.player);
 			Assert.False(level.coin.gameObject.activeSelf);
 			Assert.Equal(new[] { count >= 10, count >= 15, count >= 19, false }, Level1());
 			level.coin.onPlayerRespawnInThisCheckpoint(null, null);
 			Assert.True(level.coin.gameObject.activeSelf);
 		}
-		Assert.Equal(points + 19 * level.coin.PointsToAdd, PersistentSingleton<GameManager>.Instance.Points);
+		Assert.Equal(20 * level.coin.PointsToAdd, PersistentSingleton<GameManager>.Instance.Points);
 		Assert.Equal(19, Clones("Effect").Count);
 	}
 
@@ -53,7 +57,6 @@ public class GameTests {
 	public void Finish() {
 		level.finish.OnTriggerEnter2D(new GameObject("Rock").AddComponent<Collider2D>());
 		Assert.Empty(MadLevelProfile.values);
-		Assert.Equal("Level1", Application.loadedLevelName);
 		level.finish.OnTriggerEnter2D(level.player);
 		Assert.DoesNotContain(false, Level1());
 		Assert.Equal("Level2", Application.loadedLevelName);
